@@ -15,8 +15,7 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Debug and Verbose events reach the host as warnings, and Fatal does too, since only
-        /// Error and Information have their own branches.
+        /// Debug and Verbose events reach the host as warnings; Fatal takes the Error branches.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
@@ -24,11 +23,11 @@ namespace Plugin.Extension.LogEventSinks
 
             // The exception overload is used only when one is attached, so errors without one
             // still log.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
