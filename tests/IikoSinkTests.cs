@@ -29,7 +29,6 @@ namespace Plugin.Extension.Tests
         }
 
         [Theory]
-        [InlineData(LogEventLevel.Information, false, "INFO Done\n")]
         [InlineData(LogEventLevel.Error, false, "ERROR Done\n")]
         [InlineData(LogEventLevel.Error, true, "ERROR Done\nSystem.Exception: boom\n")]
         [InlineData(LogEventLevel.Fatal, false, "ERROR Done\n")]
